@@ -107,11 +107,9 @@ namespace Normevio
 
         int ReadByte(DateTime deadline)
         {
-            int left = (int)(deadline - DateTime.Now).TotalMilliseconds;
             try
             {
-                if (left <= 0) throw new TimeoutException();
-                port.ReadTimeout = left;
+                port.ReadTimeout = Math.Max(1, (int)(deadline - DateTime.Now).TotalMilliseconds);
                 return port.ReadByte();
             }
             catch (TimeoutException)
