@@ -13,7 +13,7 @@ namespace NetworkSettings
         /// for the status strip.
         /// </summary>
         string nl = Environment.NewLine;
-        Color myColor = Color.FromArgb(200, 200, 255, 200);
+        Color infoBackColor = Color.FromArgb(200, 200, 255, 200);
 
         public FormMain()
         {
@@ -62,14 +62,14 @@ namespace NetworkSettings
         private void Info(string message)
         {
             tsInfo.Text = message.Replace("\r", " ").Replace("\n", " ");
-            tsInfo.BackColor = myColor;
+            tsInfo.BackColor = infoBackColor;
             ssBot.Invalidate();
             ssBot.Refresh();
         }
         private void Success(string message)
         {
             tsInfo.Text = message.Replace("\r", " ").Replace("\n", " ");
-            tsInfo.BackColor = myColor;
+            tsInfo.BackColor = infoBackColor;
             ssBot.Invalidate();
             ssBot.Refresh();
 
