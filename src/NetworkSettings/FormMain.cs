@@ -134,9 +134,8 @@ namespace NetworkSettings
                                     continue;
                                 }
 
-                                string message = "Fiscal device found: " + nl + fu;
                                 // Stops at the first port and baud that answer.
-                                Success(message);
+                                Success("Fiscal device found: " + nl + fu);
 
                                 Cursor.Current = Cursors.Default;
                                 return true;
